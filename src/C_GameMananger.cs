@@ -200,8 +200,8 @@ public class C_GameMananger : MonoBehaviour
 
         // Alpha is pinned to 1 so the scene reload happens behind a fully black screen.
         mh_spriteRenderer.color = new Color(0f, 0f, 0f, 1f);
-        // Reloading scene 0 rebuilds every object; the statics point at destroyed objects, and the
-        // null check in each init then keeps the old reference.
+        // Reloading scene 0 rebuilds every object; the statics point at destroyed objects, which
+        // compare equal to null, so the null check in each init takes the new instance.
         SceneManager.LoadScene(0);
 
     }
