@@ -9,21 +9,21 @@ public static class YManager
 {
     //======Variables======
     // The ad SDK's published test unit for interstitials.
-    private const string ms_interstitialId = "ca-app-pub-3940256099942544/1033173712";
+    private const string m_interstitialId = "ca-app-pub-3940256099942544/1033173712";
 
-    private static InterstitialAd mi_interstitial;
+    private static InterstitialAd mc_interstitial;
 
     //======Methods======
     public static void InterstitialShow()
     {
-        if (mi_interstitial == null)
+        if (mc_interstitial == null)
         {
             f_RequestInterstitial();
         }
 
-        if (mi_interstitial.IsLoaded())
+        if (mc_interstitial.IsLoaded())
         {
-            mi_interstitial.Show();
+            mc_interstitial.Show();
         }
         else
         {
@@ -34,15 +34,15 @@ public static class YManager
 
     private static void f_RequestInterstitial()
     {
-        if (mi_interstitial != null)
+        if (mc_interstitial != null)
         {
-            mi_interstitial.Destroy();
+            mc_interstitial.Destroy();
         }
 
-        mi_interstitial = new InterstitialAd(ms_interstitialId);
-        mi_interstitial.OnAdFailedToLoad += f_HandleFailedToLoad;
-        mi_interstitial.OnAdClosed += f_HandleClosed;
-        mi_interstitial.LoadAd(new AdRequest.Builder().Build());
+        mc_interstitial = new InterstitialAd(m_interstitialId);
+        mc_interstitial.OnAdFailedToLoad += f_HandleFailedToLoad;
+        mc_interstitial.OnAdClosed += f_HandleClosed;
+        mc_interstitial.LoadAd(new AdRequest.Builder().Build());
     }
 
     private static void f_HandleFailedToLoad(object _sender, AdFailedToLoadEventArgs _args)

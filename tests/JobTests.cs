@@ -39,6 +39,8 @@ public class JobTests : C_Play
     {
         f_Do("tap Play", "wait 4", "tap NailShape", "tap Background", "tap HandColor");
         Assert.Equal(1, C_Variable.mc_this.m_idNail);
+        // A click is dropped while the one before it still plays.
+        Assert.Equal(1, f_Count("sound UI: Item"));
         Assert.Same(C_SpriteNail.mc_this.ms_nailNail[2 * 4 + 1], f_Obj("HandNail_2").GetComponent<SpriteRenderer>().sprite);
         Assert.Same(C_SpriteNail.mc_this.ms_nailColor[2 * 4 + 1], f_Obj("HandNailColor_2").GetComponent<SpriteRenderer>().sprite);
         Assert.Equal("BG_1", f_Obj("GameBG").GetComponent<SpriteRenderer>().sprite.name);
