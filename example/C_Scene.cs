@@ -10,6 +10,7 @@ public static class C_Scene
 {
     static C_SetColorButton[][] ms_colorRows;
     static C_Instrument mc_instrument;
+    static readonly Transform[] mt_decorHolders = new Transform[5];
 
     //======Helpers======
     static GameObject f_Obj(string _name, Transform _parent, float _x, float _y, float _z = 0f, bool _rect = false)
@@ -192,7 +193,7 @@ public static class C_Scene
             _color[a] = f_Sprite(f_Obj("HandNailColor_" + a, _hand.transform, _x, 0.45f, -0.01f), "Color_0");
             _nail[a] = f_Sprite(f_Obj("HandNail_" + a, _hand.transform, _x, 0.45f, -0.02f), "Nail_0");
             _glare[a] = f_Sprite(f_Obj("HandGlare_" + a, _hand.transform, _x, 0.45f, -0.03f), "Glare_0");
-            f_Obj("HandDecor_" + a, _hand.transform, _x, 0.45f, -0.05f);
+            mt_decorHolders[a] = f_Obj("HandDecor_" + a, _hand.transform, _x, 0.45f, -0.05f).transform;
             GameObject _b = f_Obj("Finger_" + a, _hand.transform, _x, 0.45f, -0.1f);
             _b.AddComponent<BoxCollider>();
             Transform[] _rings = { f_Obj("Ring_" + a + "_0", _b.transform, 0f, 0f).transform, f_Obj("Ring_" + a + "_1", _b.transform, 0f, 0f).transform };
@@ -291,7 +292,6 @@ public static class C_Scene
         GameObject _controller = f_Obj("FingerController", null, 0f, 0f);
         C_Finger[] _fingers = new C_Finger[5];
         GameObject[] _objects = new GameObject[5];
-        Transform[] _holders = new Transform[5];
         for (int a = 0; a < 5; a++)
         {
             GameObject _f = f_Obj("PaintFinger_" + a, _controller.transform, 0f, -3f, -5f);
@@ -304,7 +304,6 @@ public static class C_Scene
                 "ms_fingerGlare", f_Sprite(f_Obj("NailGlare_" + a, _f.transform, 0f, 0.8f, -0.03f), "Glare"),
                 "ac_muveFinger", f_Curve(-3f, -1f));
             _objects[a] = _f;
-            _holders[a] = f_FindHolder("HandDecor_" + a);
         }
 
         GameObject _ornament = f_Obj("Ornament", null, 0f, 0f);
@@ -321,21 +320,9 @@ public static class C_Scene
 
         f_Add<C_MG_FingerController>(_controller, "c_finger", _fingers, "c_ornament", _ornament.AddComponent<C_Ornament>(),
             "c_decor", f_Add<C_Decor>(_decors, "mg_decor", _template, "mg_nakleici", _sticker),
-            "c_instrument", mc_instrument, "mg_fingers", _objects, "mt_decorParent", _holders,
+            "c_instrument", mc_instrument, "mg_fingers", _objects, "mt_decorParent", mt_decorHolders,
             "mg_ornament", _ornament, "mg_decor", _decors,
             "c_colorLack", ms_colorRows[0], "c_colorLackStars", ms_colorRows[1],
             "c_colorOrnament", ms_colorRows[2]);
-    }
-
-    static Transform f_FindHolder(string _name)
-    {
-        foreach (GameObject _g in EngineHost.Objects)
-        {
-            if (_g.name == _name)
-            {
-                return _g.transform;
-            }
-        }
-        return null;
     }
 }
