@@ -155,15 +155,7 @@ public static class C_Player
                 _args[a] = typeof(Transform).IsAssignableFrom(_t) ? f_Find(_s, false)?.transform
                     : _t == typeof(bool) ? bool.Parse(_s) : Convert.ChangeType(_s, _t, CultureInfo.InvariantCulture);
             }
-            try
-            {
-                _m.Invoke(_c, _args);
-            }
-            catch (TargetInvocationException _e)
-            {
-                EngineHost.ml_errors.Add(_e.InnerException.ToString());
-                Console.Error.WriteLine(_e.InnerException);
-            }
+            EngineHost.f_Guard(() => _m.Invoke(_c, _args));
             return;
         }
         EngineHost.f_Print("no " + _w[2] + " on " + _w[1]);

@@ -166,7 +166,7 @@ namespace UnityEngine
         }
 
         // An exception is logged and ends only the call that threw it, as in the engine.
-        static void f_Guard(Action action)
+        public static void f_Guard(Action action)
         {
             try
             {
