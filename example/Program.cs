@@ -166,19 +166,25 @@ public static class C_Player
         // Only what lies on the screen: the camera's view, or the canvas laid out in screen pixels.
         Vector3 _p = _o.transform.position;
         Vector3 _s = _o.transform is RectTransform ? new Vector3(_p.x + Screen.width / 2f, _p.y + Screen.height / 2f, 0f) : Camera.main.WorldToScreenPoint(_p);
-        if (!_o.activeInHierarchy || _s.x < 0f || _s.x > Screen.width || _s.y < 0f || _s.y > Screen.height)
+        Vector3 _scale = _o.transform.lossyScale;
+        if (!_o.activeInHierarchy || _scale.x == 0f || _scale.y == 0f || _s.x < 0f || _s.x > Screen.width || _s.y < 0f || _s.y > Screen.height)
         {
             return;
         }
+        // The turn about z of the normalised rotation, in whole degrees above -180 and up to 180.
+        Quaternion _q = _o.transform.rotation;
+        int _turn = (int)Math.Round(2.0 * Math.Atan2(_q.z, _q.w) * 180.0 / Math.PI);
+        _turn = _turn > 180 ? _turn - 360 : _turn <= -180 ? _turn + 360 : _turn;
+        string _place = " at " + _p + string.Format(CultureInfo.InvariantCulture, " scale ({0:F2}, {1:F2}) turn {2}", _scale.x, _scale.y, _turn);
         SpriteRenderer _r = _o.GetComponent<SpriteRenderer>();
         Image _i = _o.GetComponent<Image>();
         if (_r != null && _r.enabled)
         {
-            EngineHost.f_Print(_o.name + " sprite " + _r.sprite?.name + " colour " + _r.color + " at " + _p);
+            EngineHost.f_Print(_o.name + " sprite " + _r.sprite?.name + " colour " + _r.color + _place);
         }
         else if (_i != null && _i.enabled)
         {
-            EngineHost.f_Print(_o.name + " sprite " + (_i.overrideSprite ?? _i.sprite)?.name + " colour " + _i.color + " at " + _p);
+            EngineHost.f_Print(_o.name + " sprite " + (_i.overrideSprite ?? _i.sprite)?.name + " colour " + _i.color + _place);
         }
     }
 }
