@@ -35,7 +35,7 @@ public static class C_Player
     }
 
     // The newest object of that name; for taps only an active one whose collider is on.
-    static GameObject f_Find(string _name, bool _touch)
+    public static GameObject f_Find(string _name, bool _touch)
     {
         GameObject _found = null;
         foreach (GameObject _g in EngineHost.Objects)
@@ -73,15 +73,6 @@ public static class C_Player
                 EngineHost.Run(f_Float(_w[1]));
                 break;
             case "tap":
-                if ((_g = f_Find(_w[1], true)) != null)
-                {
-                    Input.mousePosition = Camera.main.WorldToScreenPoint(_g.transform.position);
-                    EngineHost.SendMessage(_g, "OnMouseDown");
-                    EngineHost.Frame();
-                    EngineHost.SendMessage(_g, "OnMouseUp");
-                    EngineHost.Frame();
-                }
-                break;
             case "drag":
                 if ((_g = f_Find(_w[1], true)) != null)
                 {
@@ -89,7 +80,8 @@ public static class C_Player
                     Input.mousePosition = _from;
                     EngineHost.SendMessage(_g, "OnMouseDown");
                     EngineHost.Frame();
-                    for (int a = 1; a <= mc_moveFrames; a++)
+                    // A tap is a drag that does not move.
+                    for (int a = 1; _w[0] == "drag" && a <= mc_moveFrames; a++)
                     {
                         Input.mousePosition = f_Lerp(_from, f_Float(_w[2]), f_Float(_w[3]), a);
                         EngineHost.SendMessage(_g, "OnMouseDrag");

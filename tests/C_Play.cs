@@ -29,15 +29,7 @@ public abstract class C_Play
 
     protected static GameObject f_Obj(string _name)
     {
-        GameObject _found = null;
-        foreach (GameObject _g in EngineHost.Objects)
-        {
-            if (_g.name == _name)
-            {
-                _found = _g;
-            }
-        }
-        return _found;
+        return C_Player.f_Find(_name, false);
     }
 
     protected static T f_Field<T>(object _target, string _name)
