@@ -25,6 +25,7 @@ public class C_ButtonADS : MonoBehaviour
 
     public void f_ActivButton()
     {
+        StopCoroutine("IEMuve");
         ac_muve.MoveKey(0, new Keyframe(0, (float)0.2));
         ac_muve.MoveKey(1, new Keyframe(1.0f, (float)-0.55));
         // StartCoroutine fails on an inactive object, hence the check.
@@ -64,6 +65,7 @@ public class C_ButtonADS : MonoBehaviour
         {
             if (gameObject.activeSelf)
             {
+                StopCoroutine("IEScale");
                 StartCoroutine("IEScale");
                 C_SaundMananger.mc_this.f_Clik(2);
                 print("No_ADS");

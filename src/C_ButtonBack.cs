@@ -16,6 +16,7 @@ public class C_ButtonBack : MonoBehaviour
     //активировать кнопку
     public void f_ActivButton()
     {
+        StopCoroutine("IEMuve");
         // Slides from x -0.2 to 0.15; both keys are rewritten because deactivation moves key 0 to
         // the current position.
         ac_muve.MoveKey(0, new Keyframe(0, -0.2f));

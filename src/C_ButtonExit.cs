@@ -9,6 +9,7 @@ public class C_ButtonExit : MonoBehaviour
     Transform mt_trans;
     public void f_ActivButton()
     {
+        StopCoroutine("IEMuve");
         // Slides x from -0.2 to 0.15 in about 1 s.
         ac_muve.MoveKey(0, new Keyframe(0, (float)-0.2));
         ac_muve.MoveKey(1, new Keyframe(1.0f, (float)0.15));
@@ -40,6 +41,7 @@ public class C_ButtonExit : MonoBehaviour
         // Taps are ignored while a step change has m_activButton off.
         if(C_Variable.mc_this.m_activButton == true)
         {
+            StopCoroutine("IEScale");
             StartCoroutine("IEScale");
         }
 

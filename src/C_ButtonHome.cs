@@ -15,6 +15,7 @@ public class C_ButtonHome : MonoBehaviour {
     //активировать кнопку
     public void f_ActivButton()
     {
+        StopCoroutine("IEMuve");
         // Slides from x -0.2 to 0.15; key 0 must be reset since deactivation moved it to the
         // current position.
         ac_muve.MoveKey(0, new Keyframe(0, -0.2f));
@@ -57,6 +58,7 @@ public class C_ButtonHome : MonoBehaviour {
         // Ignored while m_activButton is false.
         if(C_Variable.mc_this.m_activButton)
         {
+            StopCoroutine("IEScale");
             StartCoroutine("IEScale");
             C_SaundMananger.mc_this.f_Clik(3);
             // The coroutine runs on the game manager so it keeps going if this button is turned

@@ -15,6 +15,7 @@ public class C_ButtonNext : MonoBehaviour {
     //активировать кнопку
     public void f_ActivButton()
     {
+        StopCoroutine("IEMuve");
         // Mirror of the left buttons: slides from x 0.2 to -0.15.
         ac_muve.MoveKey(0, new Keyframe(0, 0.2f));
         ac_muve.MoveKey(1, new Keyframe(1, -0.15f));

@@ -15,6 +15,7 @@ public class C_ButtonPhoto : MonoBehaviour {
     //активировать кнопку
     public void f_ActivButton()
     {
+        StopCoroutine("IEMuve");
         // Slides from x 0.2 to -0.15, the same range as the next button.
         ac_muve.MoveKey(0, new Keyframe(0, 0.2f));
         ac_muve.MoveKey(1, new Keyframe(1, -0.15f));

@@ -9,6 +9,7 @@ public class C_ButtonPlay : MonoBehaviour
     Transform mt_trans;
     public void f_ActivButton()
     {
+        StopCoroutine("IEMuve");
         // Drops in on y from 1.3 to -0.2 in about 1 s.
         ac_muve.MoveKey(0, new Keyframe(0, (float)1.3));
         ac_muve.MoveKey(1, new Keyframe(1.0f, (float)-0.2));

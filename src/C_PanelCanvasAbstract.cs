@@ -16,8 +16,8 @@ public class C_PanelCanvasAbstract : MonoBehaviour {
     //активировать панель
     public void f_ActivPanel()
     {
-        // Any running move is not stopped here, so calling this during a hide lets both write the
-        // position.
+        // Stops an unfinished hide so only the show moves the panel.
+        StopAllCoroutines();
         StartCoroutine("IEActivPanel");
     }
 

@@ -23,6 +23,7 @@ public class C_PanelCanvasColor : MonoBehaviour {
     {
         // Cleared first so the move ending here does not scroll the list.
         _activ = false;
+        StopCoroutine("IEActivPanel");
         ac_muve.MoveKey(0, new Keyframe(0, mt_trans.localPosition.y));
         // The target comes from C_AnchorADS, so the panel position follows the ad offset.
         ac_muve.MoveKey(1, new Keyframe(1, C_AnchorADS.mc_this.f_GetOffset(113, 0, true)));
@@ -37,9 +38,9 @@ public class C_PanelCanvasColor : MonoBehaviour {
         {
             StopCoroutine("IEActivPanel");
             ac_muve.MoveKey(0, new Keyframe(0, mt_trans.localPosition.y));
-            // Raised 200 above wherever it is now, so it must start from the painting position to
-            // end at the right height.
-            ac_muve.MoveKey(1, new Keyframe(1, mt_trans.localPosition.y + 200));
+            // Raised 200 above the painting position that f_TargetPanel moves to, even from the
+            // middle of that move.
+            ac_muve.MoveKey(1, new Keyframe(1, C_AnchorADS.mc_this.f_GetOffset(113, 0, true) + 200));
             // The list jumps to the far end and then scrolls back to 0 after the move.
             ms_scroll.normalizedPosition = new Vector2(1, 0);
             StartCoroutine("IEActivPanel");

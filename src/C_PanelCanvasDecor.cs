@@ -19,6 +19,7 @@ public class C_PanelCanvasDecor : MonoBehaviour {
     //активировать панель
     public void f_ActivPanel()
     {
+        StopAllCoroutines();
         // Only key 1 is set; key 0 is the hidden position kept in the curve, which the hide also
         // plays back to.
         ac_muve.MoveKey(1, new Keyframe(1, C_AnchorADS.mc_this.f_GetOffset(113, 0, true)));

@@ -15,7 +15,8 @@ public class C_PanelCanvasDrawing : MonoBehaviour {
     //активировать панель
     public void f_ActivPanel()
     {
-        // A running hide is not stopped here, so both moves could write the position together.
+        // Stops an unfinished hide so only the show writes the position.
+        StopAllCoroutines();
         StartCoroutine("IEActivPanel");
     }
 

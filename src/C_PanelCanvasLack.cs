@@ -9,6 +9,7 @@ public class C_PanelCanvasLack : MonoBehaviour
     AnimationCurve ac_muve;
     public void f_ActivPanel()
     {
+        StopAllCoroutines();
         // Key 1 is recomputed on every open so the shown height follows the current ad offset.
         ac_muve.MoveKey(1, new Keyframe(1, C_AnchorADS.mc_this.f_GetOffset(113.0f, 0, true)));
         C_SaundMananger.mc_this.f_Saund(0);

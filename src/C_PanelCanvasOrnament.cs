@@ -12,6 +12,7 @@ public class C_PanelCanvasOrnament : MonoBehaviour
     AnimationCurve ac_muve;
     public void f_ActivPanel()
     {
+        StopAllCoroutines();
         // Key 1 is recomputed on every open so the shown height follows the current ad offset.
         ac_muve.MoveKey(1, new Keyframe(1, C_AnchorADS.mc_this.f_GetOffset(113.0f, 0, true)));
         // Starts the list at its right end; the open coroutine later scrolls it back to 0.

@@ -9,6 +9,7 @@ public class C_PanelMuver : MonoBehaviour
     Transform mt_trans;
     public void f_ActivPanel()
     {
+        StopCoroutine("IEActivPanel");
         // Opening always starts from y -1.2, the same height that closing returns to.
         mt_trans.localPosition = new Vector3(0, -1.2f, -3);
         ac_muve.MoveKey(0, new Keyframe(0, mt_trans.localPosition.y));

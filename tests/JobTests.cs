@@ -106,6 +106,12 @@ public class JobTests : C_Play
         f_Do("call Select f_Muve ToolSpray");
         Assert.Same(f_Obj("ToolSpray").transform, f_Obj("Select").transform.parent);
         Assert.Equal(f_Obj("ToolSpray").transform.position, f_Obj("Select").transform.position);
+
+        // Opened again while it is still being lowered, the star panel rises no higher than before.
+        f_Do("call UI f_ActivPanelColor 1", "wait 1");
+        float _raised = f_Obj("StarColor_0").transform.position.y;
+        f_Do("call UI f_ActivPanelColor 0", "wait 0.2", "call UI f_ActivPanelColor 1", "wait 1.5");
+        Assert.Equal(_raised, f_Obj("StarColor_0").transform.position.y, 3);
     }
 
     [Fact]
