@@ -26,8 +26,8 @@ public class C_ButtonADS : MonoBehaviour
     public void f_ActivButton()
     {
         StopCoroutine("IEMuve");
-        ac_muve.MoveKey(0, new Keyframe(0, (float)0.2));
-        ac_muve.MoveKey(1, new Keyframe(1.0f, (float)-0.55));
+        ac_muve.MoveKey(0, new Keyframe(0, 0.2f));
+        ac_muve.MoveKey(1, new Keyframe(1.0f, -0.55f));
         // StartCoroutine fails on an inactive object, hence the check.
         if (gameObject.activeSelf)
         {
@@ -41,7 +41,7 @@ public class C_ButtonADS : MonoBehaviour
         // jump.
         StopCoroutine("IEMuve");
         ac_muve.MoveKey(0, new Keyframe(0, mt_trans.localPosition.x));
-        ac_muve.MoveKey(1, new Keyframe(1.0f, (float)0.2));
+        ac_muve.MoveKey(1, new Keyframe(1.0f, 0.2f));
         if (gameObject.activeSelf)
         {
             StartCoroutine("IEMuve");

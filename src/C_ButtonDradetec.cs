@@ -11,8 +11,8 @@ public class C_ButtonDradetec : MonoBehaviour
     {
         StopCoroutine("IEMuve");
         // Slides x from 0.2 to -0.15 in about 1 s.
-        ac_muve.MoveKey(0, new Keyframe(0, (float)0.2));
-        ac_muve.MoveKey(1, new Keyframe(1.0f, (float)-0.15));
+        ac_muve.MoveKey(0, new Keyframe(0, 0.2f));
+        ac_muve.MoveKey(1, new Keyframe(1.0f, -0.15f));
         StartCoroutine("IEMuve");
     }
 
@@ -21,7 +21,7 @@ public class C_ButtonDradetec : MonoBehaviour
         StopCoroutine("IEMuve");
         // Restarts from the current x, so an interrupted slide-in reverses without a jump.
         ac_muve.MoveKey(0, new Keyframe(0, mt_trans.localPosition.x));
-        ac_muve.MoveKey(1, new Keyframe(1.0f, (float)0.2));
+        ac_muve.MoveKey(1, new Keyframe(1.0f, 0.2f));
         StartCoroutine("IEMuve");
     }
 

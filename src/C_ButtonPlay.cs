@@ -11,8 +11,8 @@ public class C_ButtonPlay : MonoBehaviour
     {
         StopCoroutine("IEMuve");
         // Drops in on y from 1.3 to -0.2 in about 1 s.
-        ac_muve.MoveKey(0, new Keyframe(0, (float)1.3));
-        ac_muve.MoveKey(1, new Keyframe(1.0f, (float)-0.2));
+        ac_muve.MoveKey(0, new Keyframe(0, 1.3f));
+        ac_muve.MoveKey(1, new Keyframe(1.0f, -0.2f));
         StartCoroutine("IEMuve");
     }
 
@@ -21,7 +21,7 @@ public class C_ButtonPlay : MonoBehaviour
         StopCoroutine("IEMuve");
         // Restarts from the current y, so an interrupted drop reverses without a jump.
         ac_muve.MoveKey(0, new Keyframe(0, mt_trans.localPosition.y));
-        ac_muve.MoveKey(1, new Keyframe(1.0f, (float)1.3));
+        ac_muve.MoveKey(1, new Keyframe(1.0f, 1.3f));
         StartCoroutine("IEMuve");
     }
 

@@ -18,12 +18,11 @@ public class C_Decor : MonoBehaviour
         // Parks the sticker at y = -3 so a new level does not start with the last sticker over a
         // nail.
         this.mg_nakleici.transform.localPosition = new Vector3(0.0f, -3f, this.mg_nakleici.transform.localPosition.z);
-        if ((Object) C_Decor.mc_this == (Object) null)
+        if (C_Decor.mc_this == null)
             C_Decor.mc_this = this;
         // Only forgets the reference here. The old decor object is not destroyed by this method.
-        if (!((Object) this.mc_usedDecor != (Object) null))
-            return;
-        this.mc_usedDecor = (C_DecorMuve) null;
+        if (this.mc_usedDecor != null)
+            this.mc_usedDecor = null;
     }
 
     /// <summary>
@@ -39,7 +38,7 @@ public class C_Decor : MonoBehaviour
         gameObject.GetComponent<C_DecorMuve>().f_ActivDecorMuve(_id);
         // The old decor is removed only after the new one is active, so a nail is never left
         // without decor between the two steps.
-        if ((Object) this.mc_usedDecor != (Object) null)
+        if (this.mc_usedDecor != null)
             this.mc_usedDecor.f_Delited();
         this.mc_usedDecor = gameObject.GetComponent<C_DecorMuve>();
     }

@@ -16,7 +16,7 @@ public class C_PanelCanvasOrnamentNext : MonoBehaviour
         // Key 1 is recomputed on every open so the shown height follows the current ad offset.
         ac_muve.MoveKey(1, new Keyframe(1, C_AnchorADS.mc_this.f_GetOffset(113.0f, 0, true)));
         // Starts the list at its right end; the open coroutine later scrolls it back to 0.
-        ms_scroll.normalizedPosition = new Vector3(1.0f, 0);
+        ms_scroll.normalizedPosition = new Vector2(1.0f, 0);
         StartCoroutine("IEActivPanel");
     }
 

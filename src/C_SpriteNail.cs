@@ -40,7 +40,7 @@ public class C_SpriteNail : MonoBehaviour
     /// </summary>
     public void f_Init()
     {
-        if ((Object) C_SpriteNail.mc_this == (Object) null)
+        if (C_SpriteNail.mc_this == null)
             C_SpriteNail.mc_this = this;
         this.f_AddSprite();
     }
