@@ -14,7 +14,6 @@ public class C_ButtonFinger : MonoBehaviour
 
     public void f_ActivFinger(bool _activ)
     {
-        bool _activBool = true;
         if (!_activ)
         {
             // Turning off stops the pulse and hides both rings at scale 0.
@@ -22,7 +21,7 @@ public class C_ButtonFinger : MonoBehaviour
             mt_fingerTarget[0].localScale = new Vector3(0f, 0f, 1f);
             mt_fingerTarget[1].localScale = new Vector3(0f, 0f, 1f);
         }
-        else if(_activ == _activBool)
+        else if(_activ)
         {
             mt_fingerTarget[0].localScale = new Vector3(0f, 0f, 1f);
             mt_fingerTarget[1].localScale = new Vector3(0f, 0f, 1f);

@@ -67,10 +67,9 @@ public class C_DecorMuve : MonoBehaviour
             {
                 C_SaundMananger.mc_this.f_Clik(8);
                 mt_trans.parent = mr_hit.collider.transform;
-                float _z = 0f;
                 // Sits 0.2 in front of the nail, plus the controller's offset, which shrinks by
                 // 0.01 per drop so later decorations draw in front.
-                _z = mr_hit.collider.transform.position.z - 0.2f + C_MG_FingerController.mc_this.f_AddFingerWorkDecor(this);
+                float _z = mr_hit.collider.transform.position.z - 0.2f + C_MG_FingerController.mc_this.f_AddFingerWorkDecor(this);
                 mt_trans.position = new Vector3(mt_trans.position.x, mt_trans.position.y, _z);
             }
             else

@@ -86,7 +86,6 @@ public class C_Draw : MonoBehaviour
             if (m_activDraw)
             {
                 Vector2 _mousePos = Input.mousePosition;
-                _mousePos = new Vector2(_mousePos.x, _mousePos.y);
 
                 if (Input.GetMouseButtonDown(0))
                 {
