@@ -39,7 +39,7 @@ public class C_AnchorADS : MonoBehaviour
     /// <summary>
     /// Alternates between 1% and 10%; the first call picks 1% and returns true.
     /// </summary>
-    public bool f_Test()
+    public bool f_SwitchOffset()
     {
         if (!m_offAds)
         {

@@ -102,7 +102,7 @@ public class C_ButtonADS : MonoBehaviour
 
         // The offset toggles only when the bounce ends; red marks the 1% state, which panels pick
         // up on their next open.
-        if(C_AnchorADS.mc_this.f_Test())
+        if(C_AnchorADS.mc_this.f_SwitchOffset())
         {
             GetComponent<SpriteRenderer>().color = Color.red;
         }

@@ -13,7 +13,7 @@ public class C_Draw : MonoBehaviour
     private DrawPlagin drawPlagin;
     private bool m_abstraction;
     public bool m_activDraw;
-    private bool _satrsUsed;
+    private bool _starsUsed;
     private bool _activOrnament;
 
     private int m_idAbstraction;
@@ -75,7 +75,7 @@ public class C_Draw : MonoBehaviour
             m_idSaund = 2;
             m_activDraw = true;
             _activOrnament = false;
-            _satrsUsed = false;
+            _starsUsed = false;
         }
     }
 
@@ -131,7 +131,7 @@ public class C_Draw : MonoBehaviour
             }
             else
             {
-                _satrsUsed = _stars;
+                _starsUsed = _stars;
                 drawPlagin.f_SetColor(C_Variable.mc_this._usedColor, _stars);
             }
         }
@@ -144,7 +144,7 @@ public class C_Draw : MonoBehaviour
             // Fills the layer, then reapplies the colour because the fill changes the plugin's
             // brush state.
             drawPlagin.f_FillColor(0);
-            drawPlagin.f_SetColor(C_Variable.mc_this._usedColor, _satrsUsed);
+            drawPlagin.f_SetColor(C_Variable.mc_this._usedColor, _starsUsed);
         }
     }
 
@@ -155,7 +155,7 @@ public class C_Draw : MonoBehaviour
             drawPlagin.f_SetStrokeWidth(diametr);
             // The colour is reapplied after changing width so the brush uses the current colour
             // and star setting.
-            drawPlagin.f_SetColor(C_Variable.mc_this._usedColor, _satrsUsed);
+            drawPlagin.f_SetColor(C_Variable.mc_this._usedColor, _starsUsed);
         }
     }
 
@@ -183,7 +183,7 @@ public class C_Draw : MonoBehaviour
             {
                 m_abstraction = false;
             }
-            drawPlagin.f_SetColor(C_Variable.mc_this._usedColor, _satrsUsed);
+            drawPlagin.f_SetColor(C_Variable.mc_this._usedColor, _starsUsed);
         }
     }
 

@@ -22,7 +22,7 @@ public class C_Instrument : MonoBehaviour
 
     public static C_Instrument mc_this;
 
-    public void f_IntiPos()
+    public void f_InitPos()
     {
         if (mc_this == null)
         {

@@ -46,7 +46,7 @@ public class C_MG_FingerController : MonoBehaviour {
     public void f_ActivFinger(int _idFinger)
     {
         _idFingerUsed = _idFinger;
-        c_instrument.f_IntiPos();
+        c_instrument.f_InitPos();
         mg_fingers[_idFinger].SetActive(true);
         mg_decor.SetActive(false);
         c_finger[_idFinger].f_StartGame(_idFinger);
@@ -70,7 +70,7 @@ public class C_MG_FingerController : MonoBehaviour {
         f_DiactivFingers();
         mg_ornament.SetActive(false);
         mg_decor.SetActive(false);
-        c_instrument.f_IntiPos();
+        c_instrument.f_InitPos();
     }
 
     public Transform f_SetTransformDecor()

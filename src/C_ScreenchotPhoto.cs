@@ -68,13 +68,13 @@ public class C_ScreenchotPhoto : MonoBehaviour {
 
         // The crop is sized for a 1280 pixel high layout (790 by 1012) and scaled to the real
         // height; at 1920 high, factor 1.5 gives a 1185 by 1518 crop.
-        int _h = (int)(790 * (Screen.height/1280f));
-        int _w = (int)(1012 * (Screen.height/1280f));
+        int _w = (int)(790 * (Screen.height/1280f));
+        int _h = (int)(1012 * (Screen.height/1280f));
 
-        // The first value becomes the width, capped at the screen width so ReadPixels stays inside
-        // the texture; the height is not capped.
-        int _width = (_h > Screen.width) ? (Screen.width) : (_h);
-        int _height = _w;
+        // The width is capped at the screen width so ReadPixels stays inside the texture; the
+        // height is not capped.
+        int _width = (_w > Screen.width) ? (Screen.width) : (_w);
+        int _height = _h;
 
         Texture2D _photo = new Texture2D(_width, _height, TextureFormat.ARGB32, false);
 

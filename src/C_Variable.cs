@@ -28,7 +28,7 @@ public class C_Variable : MonoBehaviour
 
 
 
-    //======Methosd======
+    //======Methods======
     public void f_Init()
     {
         if (mc_this == null)
