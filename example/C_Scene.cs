@@ -23,7 +23,7 @@ public static class C_Scene
 
     static Sprite f_Blank(string _name)
     {
-        Sprite _s = Sprite.Create(new Texture2D(1, 1) { name = _name }, new Rect(0f, 0f, 1f, 1f), new Vector2(0.5f, 0.5f), 100f);
+        Sprite _s = Sprite.Create(new Texture2D(1, 1) { name = _name }, new Rect(0f, 0f, 1f, 1f), new Vector2(0.5f, 0.5f), Resources.ms_pixelsPerUnit);
         _s.name = _name;
         return _s;
     }

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// One test a job of shared/GAME.md, through the example's scene and the game's own code.
+// One test a job of the game, through the example's scene and the game's own code.
 public class JobTests : C_Play
 {
     [Fact]
@@ -207,7 +207,7 @@ public class JobTests : C_Play
         C_Variable _old = C_Variable.mc_this;
         f_Do("tap Photo", "wait 1");
         Rect _rect = f_Obj("PhotoImage").GetComponent<SpriteRenderer>().sprite.rect;
-        Assert.Equal(720f, _rect.width);
+        Assert.Equal(Screen.width, _rect.width);
         Assert.Equal(1012f, _rect.height);
 
         f_Do("wait 6");
