@@ -21,8 +21,7 @@ public class C_Decor : MonoBehaviour
         if (C_Decor.mc_this == null)
             C_Decor.mc_this = this;
         // Only forgets the reference here. The old decor object is not destroyed by this method.
-        if (this.mc_usedDecor != null)
-            this.mc_usedDecor = null;
+        this.mc_usedDecor = null;
     }
 
     /// <summary>
